@@ -21,20 +21,20 @@ namespace Odin.Silverlight
 
         private Result GetResult(ScenarioResult scenarioResult)
         {
-            // Any outcome other than Failed, Passed or Inconclusive is reported as NotImplemented.
-            var result = Result.NotImplemented;
+            // Any outcome other than Failed, Passed or Inconclusive is reported as NotRun.
+            var result = Result.NotRun;
             switch (scenarioResult.Result)
             {
                 case TestOutcome.Failed:
-                    result = Result.Failure;
+                    result = Result.Failed;
                     break;
 
                 case TestOutcome.Passed:
-                    result = Result.Success;
+                    result = Result.Passed;
                     break;
 
                 case TestOutcome.Inconclusive:
-                    result = Result.Ignored;
+                    result = Result.Inconlusive;
                     break;
             }
 

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Resources;
@@ -21,6 +22,9 @@ namespace SilverlightHost
 
         private static void Main(string[] args)
         {
+            // A browser sends each request at once; Mono's pool, which the application's WCF calls wait
+            // on, adds a thread only every half second or so.
+            ThreadPool.SetMinThreads(8, 8);
             var page = new Uri(args[0]);
             if (AppDomain.CurrentDomain.IsDefaultAppDomain())
                 OpenPage(page, args);

@@ -19,6 +19,7 @@ namespace Odin.Execution.Services
         public const string ServicePath = "/RemoteSessionManager.svc";
         private const string Runner = "Odin.Silverlight.xap";
         private const string ApplicationToTest = "ApplicationToTest";
+        private const int MinThreads = 8;
 
         private readonly IConfiguration _configuration;
         private HttpListener _listener;
@@ -54,6 +55,13 @@ namespace Odin.Execution.Services
         {
             if (IsHostRunning())
                 return;
+
+            // The service's requests are answered on pool threads, while waiting listeners hold some of
+            // them. Mono's pool adds a thread only every half second or so, which held each run up by
+            // seconds, so it starts with enough.
+            int workerThreads, completionPortThreads;
+            ThreadPool.GetMinThreads(out workerThreads, out completionPortThreads);
+            ThreadPool.SetMinThreads(Math.Max(workerThreads, MinThreads), Math.Max(completionPortThreads, MinThreads));
 
             _serviceHost = new ServiceHost(new RemoteSessionManagerService(), new Uri(BaseUrl + ServicePath));
             _serviceHost.AddServiceEndpoint(typeof(IRemoteSessionManager), new BasicHttpBinding(), "");

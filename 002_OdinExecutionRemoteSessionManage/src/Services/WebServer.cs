@@ -59,9 +59,7 @@ namespace Odin.Execution.Services
             // The service's requests are answered on pool threads, while waiting listeners hold some of
             // them. Mono's pool adds a thread only every half second or so, which held each run up by
             // seconds, so it starts with enough.
-            int workerThreads, completionPortThreads;
-            ThreadPool.GetMinThreads(out workerThreads, out completionPortThreads);
-            ThreadPool.SetMinThreads(Math.Max(workerThreads, MinThreads), Math.Max(completionPortThreads, MinThreads));
+            ThreadPool.SetMinThreads(MinThreads, MinThreads);
 
             _serviceHost = new ServiceHost(new RemoteSessionManagerService(), new Uri(BaseUrl + ServicePath));
             _serviceHost.AddServiceEndpoint(typeof(IRemoteSessionManager), new BasicHttpBinding(), "");

@@ -60,8 +60,10 @@ namespace Odin.Tests
                 Log(provider, "IsInconclusive", TestOutcome.Inconclusive, null);
                 Log(provider, "IsNotExecuted", TestOutcome.NotExecuted, null);
 
+                // The reports are sent without waiting; under load Mono's thread pool can hold them back
+                // for seconds.
                 var methods = new Method[0];
-                for (var wait = 0; methods.Length < 4 && wait < 100; wait++)
+                for (var deadline = DateTime.Now.AddMinutes(1); methods.Length < 4 && DateTime.Now < deadline;)
                 {
                     Thread.Sleep(100);
                     methods = service.GetMethodsChangedSince(session, DateTime.MinValue);

@@ -6,6 +6,10 @@ using Odin.Execution.RemoteSessionManager;
 using Odin.Execution.Services;
 using Xunit;
 
+// Mono's System.Configuration is not safe to read from several threads at first, and each WCF host or
+// client reads it, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Odin.Tests
 {
     /// <summary>

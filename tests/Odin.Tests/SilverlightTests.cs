@@ -45,7 +45,10 @@ namespace Odin.Tests
                 var session = new Session {Identifier = "outcomes"};
                 service.BeginSession(session);
 
-                var provider = new UnitTestResultLogProvider {RemoteSessionManager = new SilverlightClient(new BasicHttpBinding(), address), Session = session};
+                // Opened before the reports, as TestRunner's first call opens it in the program.
+                var client = new SilverlightClient(new BasicHttpBinding(), address);
+                client.Open();
+                var provider = new UnitTestResultLogProvider {RemoteSessionManager = client, Session = session};
                 Exception failure;
                 try
                 {

@@ -1,10 +1,15 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
+using Microsoft.Silverlight.Testing.Harness;
+using Microsoft.Silverlight.Testing.UnitTesting.Harness;
 using Odin.Contracts.Data;
 using Odin.Execution.RemoteSessionManager;
 using Odin.Execution.Services;
+using Odin.Silverlight;
 using Xunit;
+using SilverlightClient = Odin.Silverlight.RemoteSessionManager.RemoteSessionManagerClient;
 
 // Mono's System.Configuration is not safe to read from several threads at first, and each WCF host or
 // client reads it, so the test classes run one after another.
@@ -13,7 +18,8 @@ using Xunit;
 namespace Odin.Tests
 {
     /// <summary>
-    /// The session service's rules, through the web server's host and Odin.Execution's client.
+    /// The session service's rules, and the Silverlight runner's reports to it, through the web server's
+    /// host and Odin.Execution's client.
     /// </summary>
     public class RemoteSessionManagerTests : IDisposable
     {
@@ -70,6 +76,67 @@ namespace Odin.Tests
             var methods = _client.GetMethodsChangedSince(session, DateTime.MinValue);
             Assert.Equal(new[] {"Second", "First"}, methods.Select(m => m.MethodName));
             Assert.Equal(Result.Passed, methods.Last().Result);
+        }
+
+        private class Scenarios
+        {
+            public void Fails() { }
+            public void Passes() { }
+            public void IsInconclusive() { }
+            public void IsNotExecuted() { }
+        }
+
+        [Fact]
+        public void ResultLogProviderReportsEachOutcomeAsItsResult()
+        {
+            var address = new EndpointAddress(_webServer.BaseUrl + WebServer.ServicePath);
+            var session = new Session {Identifier = "outcomes"};
+            _client.BeginSession(session);
+
+            // Opened before the reports, as TestRunner's first call opens it in the program.
+            var client = new SilverlightClient(new BasicHttpBinding(), address);
+            client.Open();
+            var provider = new UnitTestResultLogProvider {RemoteSessionManager = client, Session = session};
+            Exception failure;
+            try
+            {
+                throw new InvalidOperationException("broken");
+            }
+            catch (InvalidOperationException e)
+            {
+                failure = e;
+            }
+            Log(provider, "Fails", TestOutcome.Failed, failure);
+            Log(provider, "Passes", TestOutcome.Passed, null);
+            Log(provider, "IsInconclusive", TestOutcome.Inconclusive, null);
+            Log(provider, "IsNotExecuted", TestOutcome.NotExecuted, null);
+
+            // The reports are sent without waiting; under load Mono's thread pool can hold them back
+            // for seconds.
+            var methods = new Method[0];
+            for (var deadline = DateTime.Now.AddMinutes(1); methods.Length < 4 && DateTime.Now < deadline;)
+            {
+                Thread.Sleep(100);
+                methods = _client.GetMethodsChangedSince(session, DateTime.MinValue);
+            }
+
+            var results = methods.ToDictionary(m => m.MethodName);
+            Assert.Equal(Result.Failed, results["Fails"].Result);
+            Assert.Equal("broken", results["Fails"].Message);
+            Assert.Equal(failure.StackTrace, results["Fails"].StackTrace);
+            Assert.Equal(Result.Passed, results["Passes"].Result);
+            Assert.Null(results["Passes"].Message);
+            Assert.Equal(Result.Inconlusive, results["IsInconclusive"].Result);
+            Assert.Equal(Result.NotRun, results["IsNotExecuted"].Result);
+            Assert.Equal("Odin.Tests", results["Passes"].Namespace);
+            Assert.Equal("Scenarios", results["Passes"].Class);
+        }
+
+        private static void Log(LogProvider provider, string method, TestOutcome outcome, Exception exception)
+        {
+            var message = new LogMessage(LogMessageType.TestResult);
+            message.Decorators[UnitTestLogDecorator.ScenarioResult] = new ScenarioResult(typeof(Scenarios).GetMethod(method), outcome, exception);
+            provider.Process(message);
         }
     }
 }

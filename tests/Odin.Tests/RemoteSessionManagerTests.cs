@@ -106,21 +106,14 @@ namespace Odin.Tests
             {
                 failure = e;
             }
-            Log(provider, "Fails", TestOutcome.Failed, failure);
-            Log(provider, "Passes", TestOutcome.Passed, null);
-            Log(provider, "IsInconclusive", TestOutcome.Inconclusive, null);
-            Log(provider, "IsNotExecuted", TestOutcome.NotExecuted, null);
+            // Mono's WCF client is not safe for concurrent first use of an operation: two reports sent
+            // at once can lose one. So each report is awaited before the next.
+            Report(provider, session, "Fails", TestOutcome.Failed, failure);
+            Report(provider, session, "Passes", TestOutcome.Passed, null);
+            Report(provider, session, "IsInconclusive", TestOutcome.Inconclusive, null);
+            Report(provider, session, "IsNotExecuted", TestOutcome.NotExecuted, null);
 
-            // The reports are sent without waiting; under load Mono's thread pool can hold them back
-            // for seconds.
-            var methods = new Method[0];
-            for (var deadline = DateTime.Now.AddMinutes(1); methods.Length < 4 && DateTime.Now < deadline;)
-            {
-                Thread.Sleep(100);
-                methods = _client.GetMethodsChangedSince(session, DateTime.MinValue);
-            }
-
-            var results = methods.ToDictionary(m => m.MethodName);
+            var results = _client.GetMethodsChangedSince(session, DateTime.MinValue).ToDictionary(m => m.MethodName);
             Assert.Equal(Result.Failed, results["Fails"].Result);
             Assert.Equal("broken", results["Fails"].Message);
             Assert.Equal(failure.StackTrace, results["Fails"].StackTrace);
@@ -132,11 +125,16 @@ namespace Odin.Tests
             Assert.Equal("Scenarios", results["Passes"].Class);
         }
 
-        private static void Log(LogProvider provider, string method, TestOutcome outcome, Exception exception)
+        private void Report(LogProvider provider, Session session, string method, TestOutcome outcome, Exception exception)
         {
             var message = new LogMessage(LogMessageType.TestResult);
             message.Decorators[UnitTestLogDecorator.ScenarioResult] = new ScenarioResult(typeof(Scenarios).GetMethod(method), outcome, exception);
             provider.Process(message);
+
+            // The report is sent without waiting; under load Mono's thread pool can hold it back for seconds.
+            var deadline = DateTime.Now.AddMinutes(1);
+            while (DateTime.Now < deadline && _client.GetMethodsChangedSince(session, DateTime.MinValue).All(m => m.MethodName != method))
+                Thread.Sleep(100);
         }
     }
 }

@@ -24,12 +24,14 @@ namespace Odin.Tests
     public class RemoteSessionManagerTests : IDisposable
     {
         private readonly WebServer _webServer = new WebServer(new Configuration());
+        private readonly EndpointAddress _address;
         private readonly RemoteSessionManagerClient _client;
 
         public RemoteSessionManagerTests()
         {
             _webServer.EnsureHostIsRunning();
-            _client = new RemoteSessionManagerClient(new BasicHttpBinding(), new EndpointAddress(_webServer.BaseUrl + WebServer.ServicePath));
+            _address = new EndpointAddress(_webServer.BaseUrl + WebServer.ServicePath);
+            _client = new RemoteSessionManagerClient(new BasicHttpBinding(), _address);
         }
 
         public void Dispose()
@@ -89,13 +91,10 @@ namespace Odin.Tests
         [Fact]
         public void ResultLogProviderReportsEachOutcomeAsItsResult()
         {
-            var address = new EndpointAddress(_webServer.BaseUrl + WebServer.ServicePath);
             var session = new Session {Identifier = "outcomes"};
             _client.BeginSession(session);
 
-            // Opened before the reports, as TestRunner's first call opens it in the program.
-            var client = new SilverlightClient(new BasicHttpBinding(), address);
-            client.Open();
+            var client = new SilverlightClient(new BasicHttpBinding(), _address);
             var provider = new UnitTestResultLogProvider {RemoteSessionManager = client, Session = session};
             Exception failure;
             try

@@ -22,9 +22,6 @@ namespace SilverlightHost
 
         private static void Main(string[] args)
         {
-            // A browser sends each request at once; Mono's pool, which the application's WCF calls wait
-            // on, adds a thread only every half second or so.
-            ThreadPool.SetMinThreads(8, 8);
             var page = new Uri(args[0]);
             if (AppDomain.CurrentDomain.IsDefaultAppDomain())
                 OpenPage(page, args);
@@ -61,6 +58,9 @@ namespace SilverlightHost
         /// </summary>
         private static void RunPackage(Uri page, byte[] package)
         {
+            // A browser sends each request at once; Mono's pool, which the application's WCF calls wait
+            // on, adds a thread only every half second or so.
+            ThreadPool.SetMinThreads(8, 8);
             var manifest = XDocument.Load(Part(package, "AppManifest.xaml")).Root;
             var entryPointAssembly = manifest.Attribute("EntryPointAssembly").Value;
             Assembly entryPoint = null;

@@ -31,9 +31,14 @@ namespace Odin.Silverlight
 
             client.OpenReadCompleted += (sender, e) =>
                                             {
-                                                // e.Result is read without checking e.Error, so a
-                                                // failed download fails here instead of reaching the
-                                                // callback.
+                                                // A failed download reaches the callback with no
+                                                // assembly.
+                                                if (e.Error != null)
+                                                {
+                                                    callback(client, new AssemblyLoadEventArgs());
+                                                    return;
+                                                }
+
                                                 var streamInfo = new StreamResourceInfo(e.Result, null);
                                                 var manifestResource = Application.GetResourceStream(streamInfo, new Uri("AppManifest.xaml", UriKind.Relative));
 
@@ -70,10 +75,9 @@ namespace Odin.Silverlight
                                                             // Every part is loaded, not only the entry point, so
                                                             // the entry assembly can resolve its dependencies.
                                                             var assembly = assemblyPart.Load(resourceStreamInfo.Stream);
-                                                            // Matches by substring, so a part whose Source
-                                                            // contains the entry point name also matches and the
-                                                            // last such part wins.
-                                                            if (part.Contains(entryPointAssembly))
+                                                            // Matches the part's file name to the entry point
+                                                            // name.
+                                                            if (Path.GetFileNameWithoutExtension(part) == entryPointAssembly)
                                                                 Result = assembly;
                                                         }
                                                     }
@@ -95,7 +99,7 @@ namespace Odin.Silverlight
             client.OpenReadCompleted += (sender, e) =>
                                             {
                                                 var dllFile = Path.GetFileNameWithoutExtension(xapName) + ".dll";
-                                                var element = LoadElementFromXap(dllFile, type, e.Result);
+                                                var element = e.Error == null ? LoadElementFromXap(dllFile, type, e.Result) : null;
 
                                                 var args = new ElementLoadedEventArgs {Element = element};
                                                 elementLoaded(client, args);
@@ -143,9 +147,10 @@ namespace Odin.Silverlight
             if (assembly != null)
             {
                 var loadTypes = assembly.GetTypes();
-                // Single throws unless exactly one type name contains the given text, so the null
-                // check below never sees null.
-                var loadType = loadTypes.Where(t => t.Name.Contains(type)).Single();
+                // A type named exactly as given is taken first; else Single throws unless exactly one
+                // type name contains the given text, so the null check below never sees null.
+                var candidates = loadTypes.Where(t => t.Name.Contains(type)).ToArray();
+                var loadType = candidates.FirstOrDefault(t => t.Name == type) ?? candidates.Single();
 
                 if (loadType != null)
                     return assembly.CreateInstance(loadType.FullName);

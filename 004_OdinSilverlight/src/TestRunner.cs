@@ -54,7 +54,7 @@ namespace Odin.Silverlight
 						settings.LogProviders.Add(logProvider);
 					}
 
-					// e.Assembly is null when the manifest lists no entry point part.
+					// e.Assembly is null when the download fails or the manifest lists no entry point part.
 					settings.TestAssemblies.Add(e.Assembly);
 					settings.TestHarness.TestHarnessCompleted += TestHarnessCompleted;
 				

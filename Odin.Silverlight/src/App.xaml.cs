@@ -6,6 +6,7 @@ using Microsoft.Silverlight.Testing.UI;
 using Microsoft.Silverlight.Testing.UnitTesting.Harness;
 using Microsoft.Silverlight.Testing.UnitTesting.UI;
 using Ninject.Core;
+using Odin.Contracts.Data;
 using Odin.Silverlight.Modules;
 using Odin.Silverlight.RemoteSessionManager;
 
@@ -31,9 +32,9 @@ namespace Odin.Silverlight
 			var testRunner = Kernel.Get<TestRunner>();
 			// Without a SessionId in the query string no test page is created and the application
 			// stays blank.
-			if (System.Windows.Browser.HtmlPage.Document.QueryString.ContainsKey("SessionId"))
+			if (System.Windows.Browser.HtmlPage.Document.QueryString.ContainsKey(Session.SessionIdentifierKey))
 			{
-				var sessionIdentifier = System.Windows.Browser.HtmlPage.Document.QueryString["SessionId"];
+				var sessionIdentifier = System.Windows.Browser.HtmlPage.Document.QueryString[Session.SessionIdentifierKey];
 				// The callback may arrive off the UI thread, so RootVisual is set through the
 				// dispatcher.
 				testRunner.Start(sessionIdentifier, s => 

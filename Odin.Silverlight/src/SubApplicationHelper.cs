@@ -42,28 +42,25 @@ namespace Odin.Silverlight
                                                 var streamInfo = new StreamResourceInfo(e.Result, null);
                                                 var manifestResource = Application.GetResourceStream(streamInfo, new Uri("AppManifest.xaml", UriKind.Relative));
 
-                                                var sr = new StreamReader(manifestResource.Stream);
-                                                var result = sr.ReadToEnd();
-
-                                                var appManifest = XDocument.Parse(result);
+                                                var appManifest = XDocument.Parse(new StreamReader(manifestResource.Stream).ReadToEnd());
                                                 var deploymentElement = appManifest.Root;
 
                                                 // With no manifest root the callback is never
                                                 // called, so the caller waits forever.
                                                 if (deploymentElement != null)
                                                 {
-                                                    Assembly Result = null;
+                                                    Assembly entryAssembly = null;
 
                                                     var entryPointAssembly = deploymentElement.Attribute("EntryPointAssembly").Value;
                                                     // The first child node of the manifest root is taken
                                                     // as the assembly part list; a comment or text node
                                                     // there means nothing is loaded and Assembly is
                                                     // null.
-                                                    var extensionsElement = deploymentElement.FirstNode as XElement;
+                                                    var partsElement = deploymentElement.FirstNode as XElement;
 
-                                                    if (extensionsElement != null)
+                                                    if (partsElement != null)
                                                     {
-                                                        var parts = extensionsElement.Elements().Select(p => p.Attribute("Source").Value);
+                                                        var parts = partsElement.Elements().Select(p => p.Attribute("Source").Value);
                                                         foreach (var part in parts)
                                                         {
                                                             var assemblyPart = new AssemblyPart();
@@ -78,10 +75,10 @@ namespace Odin.Silverlight
                                                             // Matches the part's file name to the entry point
                                                             // name.
                                                             if (Path.GetFileNameWithoutExtension(part) == entryPointAssembly)
-                                                                Result = assembly;
+                                                                entryAssembly = assembly;
                                                         }
                                                     }
-                                                    callback(client, new AssemblyLoadEventArgs { Assembly = Result });
+                                                    callback(client, new AssemblyLoadEventArgs { Assembly = entryAssembly });
                                                 }
 
                                             };
@@ -117,16 +114,13 @@ namespace Odin.Silverlight
             var streamInfo = new StreamResourceInfo(stream, null);
             var manifestResource = Application.GetResourceStream(streamInfo, new Uri("AppManifest.xaml", UriKind.Relative));
 
-            var sr = new StreamReader(manifestResource.Stream);
-            var result = sr.ReadToEnd();
+            var appManifest = XDocument.Parse(new StreamReader(manifestResource.Stream).ReadToEnd());
+            var nodes = appManifest.Root.Nodes().ToArray();
 
-            var appManifest = XDocument.Parse(result);
-            var elements = appManifest.Root.Nodes().ToArray();
-
-            var extensionsElement = elements[0] as XElement;
+            var partsElement = nodes[0] as XElement;
             Assembly assembly = null;
 
-            foreach (var node in extensionsElement.Nodes().ToArray())
+            foreach (var node in partsElement.Nodes().ToArray())
             {
                 var element = (XElement)node;
                 var part = element.Attribute("Source").Value;

@@ -29,13 +29,11 @@ namespace Odin.Silverlight
 				_session = RemoteSessionManager.EndGetSessionByIdentifier(a);
 				// Only the file name of the session's path is kept, so the package is always
 				// fetched from ApplicationToTest relative to the page.
-				var deploy = Path.GetFileName(_session.XapPath);
-
-				var xapCmd = string.Format("ApplicationToTest/{0}", deploy);
+				var xapName = string.Format("ApplicationToTest/{0}", Path.GetFileName(_session.XapPath));
 
 				// The download is started on the UI thread because the service callback may run
 				// elsewhere.
-				Deployment.Current.Dispatcher.BeginInvoke(() => SubApplicationHelper.LoadTestAssemblyFromXapAsync(xapCmd,
+				Deployment.Current.Dispatcher.BeginInvoke(() => SubApplicationHelper.LoadTestAssemblyFromXapAsync(xapName,
 				(s, e) =>
 				{
 					var settings = new UnitTestSettings();

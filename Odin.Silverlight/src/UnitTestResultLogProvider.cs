@@ -57,15 +57,11 @@ namespace Odin.Silverlight
 
                         if (scenarioResult != null)
                         {
-                            var Namespace = scenarioResult.TestClass.Type.Namespace;
-                            var Class = scenarioResult.TestClass.Name;
-                            var MethodName = scenarioResult.TestMethod.Name;
-
-                            var method = new Method()
+                            var method = new Method
                                              {
-                                                 Namespace = Namespace,
-                                                 Class = Class,
-                                                 MethodName = MethodName
+                                                 Namespace = scenarioResult.TestClass.Type.Namespace,
+                                                 Class = scenarioResult.TestClass.Name,
+                                                 MethodName = scenarioResult.TestMethod.Name
                                              };
                             method.Result = GetResult(scenarioResult);
 

@@ -32,8 +32,7 @@ namespace Odin.Silverlight.Modules
         {
             var uri = HtmlPage.Document.DocumentUri;
             // The port is always written out, even when it is the scheme's default.
-            string sUri = string.Format("{0}://{1}:{2}", uri.Scheme, uri.Host, uri.Port);
-            return sUri;
+            return string.Format("{0}://{1}:{2}", uri.Scheme, uri.Host, uri.Port);
         }
 
         public override void Load()

@@ -42,8 +42,7 @@ namespace CommandLine
 
             Core.Instance.ShutDown();
 
-            var ended = DateTime.Now;
-            Console.WriteLine("Running tests took : " + (ended.Subtract(started)));
+            Console.WriteLine("Running tests took : " + DateTime.Now.Subtract(started));
         }
 
         private static void session_MethodChanged(Session session, Method method)
